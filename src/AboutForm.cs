@@ -8,10 +8,10 @@ namespace BewAktiv
 {
     public partial class AboutForm : Form
     {
-        private Licensing.KeyData m_keyData;
+        private KeyFileReader.KeyData m_keyData;
         MainForm m_form;
 
-        public AboutForm(Licensing.KeyData keyData, MainForm form1)
+        public AboutForm(KeyFileReader.KeyData keyData, MainForm form1)
         {
             InitializeComponent();
             m_form = form1;
@@ -31,7 +31,7 @@ namespace BewAktiv
                 {
                     // Without a translator the label's current text is reused as the heading,
                     // above the registration lines.
-                    string registeredFor = m_form.translator != null ? m_form.translator.GetText("~registeredFor") : lbInformation.Text;
+                    string registeredFor = m_form.translator != null ? m_form.translator.GetTranslation("~registeredFor") : lbInformation.Text;
                     lbInformation.Text = registeredFor + Environment.NewLine;
 
                     foreach (string str in m_keyData.Data)
@@ -39,8 +39,8 @@ namespace BewAktiv
                         lbInformation.Text += str + Environment.NewLine;
                     }
 
-                    lbAboutRegState.Text = m_form.translator != null ? m_form.translator.GetText("~aboutRegStateFV") : lbAboutRegState.Text;
-                    lbaboutText.Text = m_form.translator != null ? m_form.translator.GetText("~infoAboutFullVersionFV") : lbaboutText.Text;
+                    lbAboutRegState.Text = m_form.translator != null ? m_form.translator.GetTranslation("~aboutRegStateFV") : lbAboutRegState.Text;
+                    lbaboutText.Text = m_form.translator != null ? m_form.translator.GetTranslation("~infoAboutFullVersionFV") : lbaboutText.Text;
                 }
 
                 DateTime now = DateTime.Now;

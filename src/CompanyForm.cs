@@ -236,7 +236,7 @@ namespace BewAktiv
                     {
                         id_branche = Convert.ToInt32(companyTable.Rows[0]["ID_Branche"]);
                     }
-                    if (globalFunc.ObjectBoxDelete(lstSector, "tblBranche", "ID_Branche", "tblFirma"))
+                    if (globalFunc.ObjectBoxDelete(lstSector, "tblBranche", "ID_Branche", new string[] { "tblFirma" }))
                     {
                         FillBranches();
                         lstSector.SelectedValue = id_branche;
@@ -473,7 +473,7 @@ namespace BewAktiv
                 SetNew();
                 if (ClosingResult != MainForm.ChangeState.DataUnchanged)
                 {
-                    MessageBox.Show(mainForm.translator.GetText("~dataSaved"), MainForm.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(mainForm.translator.GetTranslation("~dataSaved"), MainForm.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 ClosingResult = MainForm.ChangeState.DataAdded;
             }
@@ -738,7 +738,7 @@ namespace BewAktiv
             {
                 if (mainForm.companyListForm != null)
                 {
-                    mainForm.companyListForm.RefreshList();
+                    mainForm.companyListForm.RefreshGrid();
                 }
                 if (ClosingResult == MainForm.ChangeState.DataRelatedChanged)
                 {
@@ -748,7 +748,7 @@ namespace BewAktiv
                     }
                     if (mainForm.interviewsForm != null)
                     {
-                        mainForm.interviewsForm.RefreshData();
+                        mainForm.interviewsForm.LoadInterviews();
                     }
                 }
             }

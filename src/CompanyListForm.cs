@@ -296,11 +296,11 @@ namespace BewAktiv
         private void btnCompanyList2_Click(object sender, EventArgs e)
         {
             Form frm = null;
-            // A new ChildWindowForm is created only when none is open yet. Its location is set
+            // A new CompanyListAltForm is created only when none is open yet. Its location is set
             // after Show, as an MDI child.
-            if (!MainForm.IsFormOpen(typeof(ChildWindowForm), mainForm, out frm))
+            if (!MainForm.IsFormOpen(typeof(CompanyListAltForm), mainForm, out frm))
             {
-                ChildWindowForm form = new ChildWindowForm(mainForm);
+                CompanyListAltForm form = new CompanyListAltForm(mainForm);
                 form.MdiParent = mainForm;
                 form.Show();
                 form.Location = new Point(0, 0);
@@ -405,7 +405,7 @@ namespace BewAktiv
                         filter += " AND ";
                     filter += " MAX(CONVERT(DATETIME,tblVorstellung.DatumZeit,104)) IS NOT NULL ";
                 }
-                if (chkMarkedCompanies.Checked)
+                if (chkMarkedCompanies.Checked || showOnlyMarked)
                 {
                     if (String.IsNullOrEmpty(filter))
                         filter = " HAVING ";

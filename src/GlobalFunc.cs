@@ -437,6 +437,63 @@ namespace BewAktiv
         }
 
         /// <summary>
+        /// DBAktion mit Parametern: die Werte heißen in der Anweisung @p0, @p1, ... in der
+        /// übergebenen Reihenfolge; null wird zu NULL.
+        /// </summary>
+        /// <param name="expression">Statement</param>
+        /// <param name="values">Werte der Parameter</param>
+        /// <returns>Anzahl bearbeiteter Datensätze, -1 bei Fehler</returns>
+        public int DBAktionParams(string expression, params object[] values)
+        {
+            try
+            {
+                return NewCommand(expression, values).ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                string errMsg;
+                errMsg = "Error [GlobalFunc|DBAktionParams]: " + ex.Message.ToString()
+                    + "\nTargetSite: " + ex.TargetSite.ToString()
+                    + "\nType: " + ex.GetType().ToString();
+                MessageBox.Show(errMsg);
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// DBGetDataTable mit Parametern (@p0, @p1, ...), auf der offenen Connection.
+        /// Liefert null bei Fehler.
+        /// </summary>
+        public System.Data.DataTable DBGetDataTableParams(string expression, params object[] values)
+        {
+            try
+            {
+                DataTable _tb = new DataTable();
+                new SqlCeDataAdapter(NewCommand(expression, values)).Fill(_tb);
+                return _tb;
+            }
+            catch (Exception ex)
+            {
+                string errMsg;
+                errMsg = "Error [GlobalFunc|DBGetDataTableParams]: " + ex.Message.ToString()
+                    + "\nTargetSite: " + ex.TargetSite.ToString()
+                    + "\nType: " + ex.GetType().ToString();
+                MessageBox.Show(errMsg);
+            }
+            return null;
+        }
+
+        private SqlCeCommand NewCommand(string expression, object[] values)
+        {
+            SqlCeCommand cmd = new SqlCeCommand(expression, this.Connection);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            }
+            return cmd;
+        }
+
+        /// <summary>
         /// Prüft, ob ein bestimmter Typ für Mdi-Childs bereits geöffnet ist.
         /// </summary>
         /// <param name="MDIParent">MDIParent-Form</param>
@@ -742,7 +799,7 @@ namespace BewAktiv
                 string strText = "~neuenWertEingeben";
                 if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                 {
-                    strText = this.formBewAktiv.translator.ReadParameter(strText);
+                    strText = this.formBewAktiv.translator.GetTranslation(strText);
                 }
 
                 InputDialog inputDialog = new InputDialog(strText, this.formBewAktiv);
@@ -760,7 +817,7 @@ namespace BewAktiv
                         string strWarning = "~wertBereitsVorhanden";
                         if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                         {
-                            strWarning = this.formBewAktiv.translator.ReadParameter(strWarning);
+                            strWarning = this.formBewAktiv.translator.GetTranslation(strWarning);
                         }
                         MessageBox.Show(strWarning, MainForm.AppTitle, MessageBoxButtons.OK);
                         // Convert.ToInt32 returns 0 for a null SelectedValue, so with no selection
@@ -805,7 +862,7 @@ namespace BewAktiv
                 string strText = "Geben Sie einen neuen Wert ein!";
                 if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                 {
-                    strText = this.formBewAktiv.translator.ReadParameter("~neuenWertEingeben");
+                    strText = this.formBewAktiv.translator.GetTranslation("~neuenWertEingeben");
                 }
 
                 InputDialog inputDialog;
@@ -819,7 +876,7 @@ namespace BewAktiv
                         string strWarning = "~wertBereitsVorhanden";
                         if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                         {
-                            strWarning = this.formBewAktiv.translator.ReadParameter(strWarning);
+                            strWarning = this.formBewAktiv.translator.GetTranslation(strWarning);
                         }
                         MessageBox.Show(strWarning, MainForm.AppTitle, MessageBoxButtons.OK);
                         return Convert.ToInt32(box.SelectedValue);
@@ -839,6 +896,44 @@ namespace BewAktiv
             }
             return intObjectID;
         } //end of function AddListBoxValue
+
+        /// <summary>
+        /// ObjectBoxValue
+        /// ID des ausgewählten Eintrags für die DB, null (NULL) ohne Auswahl oder bei der Leerzeile
+        /// </summary>
+        public static object ObjectBoxValue(ComboBox box)
+        {
+            if (box.SelectedIndex > -1 && box.SelectedValue != null && Convert.ToInt32(box.SelectedValue) > -1)
+            {
+                return Convert.ToInt32(box.SelectedValue);
+            }
+            return null;
+        } //end of function ObjectBoxValue
+
+        /// <summary>
+        /// ObjectBoxAdd
+        /// + neben einer Auswahlliste: neuen Wert erfragen (AddComboBoxValue), Liste neu
+        /// füllen und den neuen Wert auswählen
+        /// </summary>
+        public void ObjectBoxAdd(ComboBox box, string dbTableName, string dbColumnNameID, string dbColumnNameText)
+        {
+            int id = AddComboBoxValue(box, dbTableName, dbColumnNameText);
+            ObjectBoxFill(box, dbTableName, dbColumnNameID, dbColumnNameText, true);
+            box.SelectedValue = id;
+        } //end of function ObjectBoxAdd
+
+        /// <summary>
+        /// ObjectBoxRemove
+        /// − neben einer Auswahlliste: ausgewählten Wert löschen (ObjectBoxDelete) und die
+        /// Liste neu füllen
+        /// </summary>
+        public void ObjectBoxRemove(ComboBox box, string dbTableName, string dbColumnNameID, string dbColumnNameText, string[] arrTablesThatUseThis)
+        {
+            if (ObjectBoxDelete(box, dbTableName, dbColumnNameID, arrTablesThatUseThis))
+            {
+                ObjectBoxFill(box, dbTableName, dbColumnNameID, dbColumnNameText, true);
+            }
+        } //end of function ObjectBoxRemove
 
         /// <summary>
         /// ObjectBoxDelete
@@ -877,7 +972,7 @@ namespace BewAktiv
                     string strText = "~moechtenSieDenWertWirklichLoeschen";
                     if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                     {
-                        strText = this.formBewAktiv.translator.ReadParameter(strText);
+                        strText = this.formBewAktiv.translator.GetTranslation(strText);
                     }
                     strText += box.Text + "\n\n";
                     if (valInclude != string.Empty)
@@ -885,7 +980,7 @@ namespace BewAktiv
                         string strAdvice = "~datensatzFindetHierVerwendung";
                         if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                         {
-                            strAdvice = this.formBewAktiv.translator.ReadParameter(strAdvice);
+                            strAdvice = this.formBewAktiv.translator.GetTranslation(strAdvice);
                         }
                         strAdvice += "\n";
 
@@ -972,7 +1067,7 @@ namespace BewAktiv
                     string strText = "~moechtenSieDenWertWirklichLoeschen";
                     if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                     {
-                        strText = this.formBewAktiv.translator.ReadParameter(strText);
+                        strText = this.formBewAktiv.translator.GetTranslation(strText);
                     }
                     strText += box.Text + "\n\n";
                     if (valInclude != string.Empty)
@@ -980,7 +1075,7 @@ namespace BewAktiv
                         string strAdvice = "~datensatzFindetHierVerwendung";
                         if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                         {
-                            strAdvice = this.formBewAktiv.translator.ReadParameter(strAdvice);
+                            strAdvice = this.formBewAktiv.translator.GetTranslation(strAdvice);
                         }
                         strAdvice += "\n";
 
@@ -1061,7 +1156,7 @@ namespace BewAktiv
                 string strText = "~moechtenSieDenWertWirklichLoeschen";
                 if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                 {
-                    strText = this.formBewAktiv.translator.ReadParameter(strText);
+                    strText = this.formBewAktiv.translator.GetTranslation(strText);
                 }
                 strText += dataSetUserMsg + "\n\n";
 
@@ -1070,7 +1165,7 @@ namespace BewAktiv
                     string strAdvice = "~datensatzFindetHierVerwendung";
                     if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                     {
-                        strAdvice = this.formBewAktiv.translator.ReadParameter(strAdvice);
+                        strAdvice = this.formBewAktiv.translator.GetTranslation(strAdvice);
                     }
                     strAdvice += "\n";
 
@@ -1162,7 +1257,7 @@ namespace BewAktiv
                 string strText = "~moechtenSieDenWertWirklichLoeschen";
                 if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                 {
-                    strText = this.formBewAktiv.translator.ReadParameter(strText);
+                    strText = this.formBewAktiv.translator.GetTranslation(strText);
                 }
                 strText += dataSetUserMsg + "\n\n";
                 if (valInclude != string.Empty)
@@ -1170,7 +1265,7 @@ namespace BewAktiv
                     string strAdvice = "~datensatzFindetHierVerwendung";
                     if (this.formBewAktiv != null && this.formBewAktiv.translator != null)
                     {
-                        strAdvice = this.formBewAktiv.translator.ReadParameter(strAdvice);
+                        strAdvice = this.formBewAktiv.translator.GetTranslation(strAdvice);
                     }
                     strAdvice += "\n";
 

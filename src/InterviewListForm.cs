@@ -122,7 +122,7 @@ namespace BewAktiv
                 iv.ShowDialog();
                 // A DataDeleted result does not reload the list; it hands the row to the delete
                 // handler instead.
-                if (iv.LastChange != MainForm.ChangeState.NoDataDeleted) //if the data was either changed or deleted, refresh
+                if (iv.LastChange != MainForm.ChangeState.DataUnchanged) //if the data was either changed or deleted, refresh
                 {
                     if (iv.LastChange == MainForm.ChangeState.DataDeleted)
                     {

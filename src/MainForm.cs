@@ -12,7 +12,7 @@ namespace BewAktiv
             DataChanged,
             DataAdded,
             DataDeleted,
-            DataNotChanged,
+            DataUnchanged,
             DataRelatedChanged,
         }
         #endregion  // enum FormHasChanged
@@ -32,7 +32,7 @@ namespace BewAktiv
         public InterviewListForm interviewsForm;
         public JobseekListForm otherJobsForm;
 
-        private KeyFileReader.KeyData m_keyData = null;
+        private KeyFileReader.KeyData m_keyData;
         public string currentLanguage = "";
 
         public static string AppTitle = "BewerbungAktiv";
@@ -114,8 +114,8 @@ namespace BewAktiv
             // whatever the database state.
             tsFirmenliste2.Visible = false;
             tsSeparator2.Visible = false;
-            // Without the key file, m_keyData stays null, and it is passed as null to the about
-            // and reports dialogs.
+            // Without the key file, m_keyData keeps its default value (Loaded false, Data null),
+            // and it is passed so to the about and reports dialogs.
             LoadKeyData();
         }
 

@@ -204,12 +204,12 @@ namespace BewAktiv
                 // translated:
                 if (_frm1.translator != null)
                 {
-                    sReportSelection = _frm1.translator.Translate(sReportSelection);
-                    sApplications    = _frm1.translator.Translate(sApplications);
-                    sAppointments    = _frm1.translator.Translate(sAppointments);
-                    sEfforts         = _frm1.translator.Translate(sEfforts);
-                    sCompanies       = _frm1.translator.Translate(sCompanies);
-                    sCompaniesList   = _frm1.translator.Translate(sCompaniesList);
+                    sReportSelection = _frm1.translator.GetTranslation(sReportSelection);
+                    sApplications    = _frm1.translator.GetTranslation(sApplications);
+                    sAppointments    = _frm1.translator.GetTranslation(sAppointments);
+                    sEfforts         = _frm1.translator.GetTranslation(sEfforts);
+                    sCompanies       = _frm1.translator.GetTranslation(sCompanies);
+                    sCompaniesList   = _frm1.translator.GetTranslation(sCompaniesList);
                 }
 
                 // The title also becomes the heading of the HTML report, through BuildHtmlHeader.
@@ -267,7 +267,7 @@ namespace BewAktiv
                         // A translated message is appended only when a translator exists, but the
                         // newline is always appended. So an invalid date still makes sFYI
                         // non-empty and blocks the report.
-                        if (_frm1.translator != null) { sFYI += _frm1.translator.Translate("~gueltigesStartdatumEingeben"); }
+                        if (_frm1.translator != null) { sFYI += _frm1.translator.GetTranslation("~gueltigesStartdatumEingeben"); }
                         sFYI += "\n";
                     }
                 }
@@ -278,7 +278,7 @@ namespace BewAktiv
                         _date.CompareTo(defDateMin) < 0 ||
                         _date.CompareTo(DateTime.MaxValue) > 0)
                     {
-                        if (_frm1.translator != null) { sFYI += _frm1.translator.Translate("~gueltigesEnddatumEingeben"); }
+                        if (_frm1.translator != null) { sFYI += _frm1.translator.GetTranslation("~gueltigesEnddatumEingeben"); }
                         sFYI += "\n";
                     }
                 }
@@ -312,8 +312,8 @@ namespace BewAktiv
                     // The form texts are translated first, and the combo label is replaced
                     // afterwards for 'f' and 'p'.
                     _frm1.translator.Translate(this, null);  
-                    sCity    = _frm1.translator.Translate(sCity);  
-                    sPLZ     = _frm1.translator.Translate(sPLZ);  
+                    sCity    = _frm1.translator.GetTranslation(sCity);  
+                    sPLZ     = _frm1.translator.GetTranslation(sPLZ);  
                 }
 
                 if (_rType == 'f')
@@ -502,7 +502,7 @@ namespace BewAktiv
                 if (dt == null || dt.Rows.Count < 1)
                 {
                     sNotFound = "~keineDatenGefunden";
-                    if (_frm1.translator != null) { sNotFound = _frm1.translator.Translate(sNotFound); }
+                    if (_frm1.translator != null) { sNotFound = _frm1.translator.GetTranslation(sNotFound); }
                     System.Windows.Forms.MessageBox.Show(sNotFound, MainForm.AppTitle);
                     // For 'm', an empty result also sets DialogResult to Cancel. On a form shown
                     // modally this closes the dialog and reports the cancel to the caller.
@@ -607,20 +607,20 @@ namespace BewAktiv
 
                 if (_frm1.translator != null)
                 {
-                    sKeyFirma   = _frm1.translator.Translate(sKeyFirma);
-                    sKeyBranche = _frm1.translator.Translate(sKeyBranche);
-                    sKeyDatum   = _frm1.translator.Translate(sKeyDatum);
-                    sKeyForm    = _frm1.translator.Translate(sKeyForm);
-                    sKeyAnlass  = _frm1.translator.Translate(sKeyAnlass);
-                    sKeyStatus  = _frm1.translator.Translate(sKeyStatus);
-                    sKeyUhrzeit = _frm1.translator.Translate(sKeyUhrzeit);
-                    sKeyBeruf   = _frm1.translator.Translate(sKeyBeruf);
-                    sKeyBemerkung=_frm1.translator.Translate(sKeyBemerkung);
-                    sKeyKosten  = _frm1.translator.Translate(sKeyKosten);
-                    sKeyPLZ     = _frm1.translator.Translate(sKeyPLZ);
-                    sKeyOrt     = _frm1.translator.Translate(sKeyOrt);
-                    sKeyLand    = _frm1.translator.Translate(sKeyLand);
-                    sKeyLBewerbg= _frm1.translator.Translate(sKeyLBewerbg);
+                    sKeyFirma   = _frm1.translator.GetTranslation(sKeyFirma);
+                    sKeyBranche = _frm1.translator.GetTranslation(sKeyBranche);
+                    sKeyDatum   = _frm1.translator.GetTranslation(sKeyDatum);
+                    sKeyForm    = _frm1.translator.GetTranslation(sKeyForm);
+                    sKeyAnlass  = _frm1.translator.GetTranslation(sKeyAnlass);
+                    sKeyStatus  = _frm1.translator.GetTranslation(sKeyStatus);
+                    sKeyUhrzeit = _frm1.translator.GetTranslation(sKeyUhrzeit);
+                    sKeyBeruf   = _frm1.translator.GetTranslation(sKeyBeruf);
+                    sKeyBemerkung=_frm1.translator.GetTranslation(sKeyBemerkung);
+                    sKeyKosten  = _frm1.translator.GetTranslation(sKeyKosten);
+                    sKeyPLZ     = _frm1.translator.GetTranslation(sKeyPLZ);
+                    sKeyOrt     = _frm1.translator.GetTranslation(sKeyOrt);
+                    sKeyLand    = _frm1.translator.GetTranslation(sKeyLand);
+                    sKeyLBewerbg= _frm1.translator.GetTranslation(sKeyLBewerbg);
                 }
 
                 switch (_rType)
@@ -649,7 +649,7 @@ namespace BewAktiv
                 string sCopyRight = "";
                 if (_frm1 != null && (_frm1.translator != null)) 
                 {
-                    string txx = _frm1.translator.Translate("~printFooterText");
+                    string txx = _frm1.translator.GetTranslation("~printFooterText");
                     // The translated footer text is used as a format string, with {0} taking the
                     // year. A null translation leaves the footer empty.
                     if (txx != null) { sCopyRight = string.Format(txx, sYear); }

@@ -392,8 +392,9 @@ namespace BewAktiv    {
             {
                 {
                     ToolStripButton toolStripButton = (ToolStripButton)obj;
+                    // Mono leaves the Text of a button without caption null, where .NET gives "".
                     if (IgnoreTag(toolStripButton.Tag))
-                        toolStripButton.Tag = toolStripButton.Text;
+                        toolStripButton.Tag = toolStripButton.Text ?? string.Empty;
                     toolStripButton.Text = GetTranslation(toolStripButton.Tag.ToString());
                 }
             }
