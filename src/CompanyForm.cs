@@ -16,7 +16,7 @@ namespace BewAktiv
         #region Declarations
 
         public int CompanyId;
-        public MainForm.ChangeState ClosingResult;
+        public MainForm.ChangeState ClosingResult = MainForm.ChangeState.DataUnchanged;
         private GlobalFunc globalFunc;
         private DataTable companyTable;
         private MainForm mainForm;
@@ -539,7 +539,8 @@ namespace BewAktiv
                 {
                     return;
                 }
-                ApplicationForm application = new ApplicationForm(mainForm, Convert.ToInt32(dgvApplications[colApplicationId.Index, dgvApplications.CurrentRow.Index].Value), CompanyId);
+                int applicationId = Convert.ToInt32(dgvApplications[colApplicationId.Index, dgvApplications.CurrentRow.Index].Value);
+                ApplicationForm application = new ApplicationForm(mainForm, applicationId, CompanyId);
                 application.ShowDialog();
                 if (application.ChangeState != MainForm.ChangeState.DataUnchanged)
                 {
@@ -560,6 +561,8 @@ namespace BewAktiv
                 }
                 if (application.ChangeState == MainForm.ChangeState.DataDeleted)
                 {
+                    // The reload above moved the current row; the opened application is deleted.
+                    GlobalFunc.SelectRowById(dgvApplications, colApplicationId.Index, applicationId);
                     lblApplicationDelete_Click(sender, EventArgs.Empty);
                 }
             }
@@ -581,7 +584,8 @@ namespace BewAktiv
                 {
                     return;
                 }
-                InterviewForm interview = new InterviewForm(Convert.ToInt32(dgvInterviews.CurrentRow.Cells[colInterviewId.Index].Value), mainForm);
+                int interviewId = Convert.ToInt32(dgvInterviews.CurrentRow.Cells[colInterviewId.Index].Value);
+                InterviewForm interview = new InterviewForm(interviewId, mainForm);
                 interview.ShowDialog();
                 if (interview.LastChange != MainForm.ChangeState.DataUnchanged)
                 {
@@ -599,6 +603,8 @@ namespace BewAktiv
                 }
                 if (interview.LastChange == MainForm.ChangeState.DataDeleted)
                 {
+                    // The reload above moved the current row; the opened interview is deleted.
+                    GlobalFunc.SelectRowById(dgvInterviews, colInterviewId.Index, interviewId);
                     lblInterviewDelete_Click(this, EventArgs.Empty);
                 }
             }

@@ -275,10 +275,13 @@ namespace BewAktiv
                 int firmaID = Convert.ToInt32(dgvCompanies[colId.Index, dgvCompanies.CurrentRow.Index].Value);
                 CompanyForm frm = new CompanyForm(mainForm, firmaID, companyIds);
                 frm.ShowDialog();
-                // When the detail form reports a deletion, the delete handler runs on the current
-                // row, which is the row that was opened.
+                // When the detail form reports a deletion, the delete handler runs on the row of
+                // the company the form showed; the refresh on its closing moved the current row.
                 if (frm.ClosingResult == MainForm.ChangeState.DataDeleted)
+                {
+                    GlobalFunc.SelectRowById(dgvCompanies, colId.Index, frm.CompanyId);
                     btnDelete.PerformClick();
+                }
                 else if (frm.ClosingResult != default(MainForm.ChangeState))
                 {
                     int index = dgvCompanies.FirstDisplayedScrollingRowIndex;

@@ -528,6 +528,25 @@ namespace BewAktiv
         } //end of IsCellEmpty
 
         /// <summary>
+        /// SelectRowById
+        /// Macht die Zeile mit der geg. ID (versteckte ID-Spalte) wieder zur aktuellen Zeile,
+        /// z.B. nachdem ein Neuladen die aktuelle Zeile verschoben hat
+        /// </summary>
+        /// <param name="grid">DataGridView</param>
+        /// <param name="idColumnIndex">Index der ID-Spalte; die Spalte danach ist sichtbar</param>
+        /// <param name="id">ID</param>
+        public static void SelectRowById(DataGridView grid, int idColumnIndex, int id)
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (Convert.ToInt32(row.Cells[idColumnIndex].Value) == id)
+                {
+                    grid.CurrentCell = row.Cells[idColumnIndex + 1];
+                }
+            }
+        } //end of SelectRowById
+
+        /// <summary>
         /// IsEmptyValue
         /// Prüft ob ein Objekt Leer oder null(DBNull) ist
         /// </summary>
