@@ -50,7 +50,7 @@ namespace BewAktiv.Tests
                 ToolStrip toolStrip = Ui.Get<ToolStrip>(Main, "toolStrip1");
                 string[] enabled = toolStrip.Items.OfType<ToolStripButton>().Where(b => b.Enabled).Select(b => b.Name).ToArray();
                 Assert.Equal(new[] { "tsInfo", "tsBeenden" }, enabled);
-                Assert.Equal(0, Ui.Get<ToolStripDropDownButton>(Main, "tsSprachen").DropDownItems.Count);
+                Assert.Empty(Ui.Get<ToolStripDropDownButton>(Main, "tsSprachen").DropDownItems);
             });
             Assert.False(System.IO.File.Exists(System.IO.Path.Combine(Dir, "bwaktiv.sdf")));
         }
