@@ -81,6 +81,7 @@ namespace BewAktiv.Tests
                 }
             });
             Environment.CurrentDirectory = previousDir;
+            Registry.CurrentUser.DeleteSubKeyTree(MainForm.RegistryKeyPath, false);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }
