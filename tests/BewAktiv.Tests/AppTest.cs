@@ -66,6 +66,20 @@ namespace BewAktiv.Tests
             return Ui.Run(() => Main.globals.DBGetString(sql));
         }
 
+        /// <summary>The texts of one column of a grid, row by row.</summary>
+        protected static string[] Column(Form form, string grid, string column)
+        {
+            DataGridView view = Ui.Get<DataGridView>(form, grid);
+            int index = Ui.Get<DataGridViewColumn>(form, column).Index;
+            return view.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[index].Value).ToArray();
+        }
+
+        /// <summary>The index of the row whose hidden id column holds id.</summary>
+        protected static int Row(DataGridView grid, string id)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == id).Index;
+        }
+
         public void Dispose()
         {
             Ui.Run(() =>

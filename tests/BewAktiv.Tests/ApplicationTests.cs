@@ -22,18 +22,6 @@ namespace BewAktiv.Tests
             Exec("INSERT INTO tblBewerbung (ID_Firma, Datum_Bewerbung, ID_Zwischenergebnis, ID_Ergebnis) VALUES (2, '2026-05-01 00:00:00', 1, 1)");
         }
 
-        private static string[] Column(Form form, string grid, string column)
-        {
-            DataGridView view = Ui.Get<DataGridView>(form, grid);
-            int index = Ui.Get<DataGridViewColumn>(form, column).Index;
-            return view.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[index].Value).ToArray();
-        }
-
-        internal static int Row(DataGridView grid, string id)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == id).Index;
-        }
-
         private ApplicationListForm OpenList()
         {
             Toolbar("tsBewerbungen");

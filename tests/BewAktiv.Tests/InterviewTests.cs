@@ -18,13 +18,6 @@ namespace BewAktiv.Tests
             Exec("INSERT INTO tblVorstellung (ID_Firma, DatumZeit) VALUES (2, '2026-05-01 14:00:00')");
         }
 
-        private static string[] Column(Form form, string grid, string column)
-        {
-            DataGridView view = Ui.Get<DataGridView>(form, grid);
-            int index = Ui.Get<DataGridViewColumn>(form, column).Index;
-            return view.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[index].Value).ToArray();
-        }
-
         private InterviewListForm OpenList()
         {
             Toolbar("tsVorstellungen");
@@ -133,7 +126,7 @@ namespace BewAktiv.Tests
                 Ui.Click(Ui.Get<Label>(c, "lblInterviewNew"));
                 Assert.Equal(2, grid.RowCount);
 
-                grid.CurrentCell = grid[1, ApplicationTests.Row(grid, "1")];
+                grid.CurrentCell = grid[1, Row(grid, "1")];
                 Ui.Expect<InterviewForm>(f =>
                 {
                     Ui.Get<TextBox>(f, "txtResult").Text = "Zusage";
@@ -143,7 +136,7 @@ namespace BewAktiv.Tests
                 Ui.Click(Ui.Get<Label>(c, "lblInterviewDetails"));
 
                 // Delete in the dialog: the interview that was opened is the one deleted.
-                grid.CurrentCell = grid[1, ApplicationTests.Row(grid, "3")];
+                grid.CurrentCell = grid[1, Row(grid, "3")];
                 Ui.Expect<InterviewForm>(f => Ui.Click(Ui.Get<Button>(f, "btnDelete")));
                 Ui.Answer(DialogResult.Yes);
                 Ui.Click(Ui.Get<Label>(c, "lblInterviewDetails"));

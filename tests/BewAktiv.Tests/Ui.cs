@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -28,21 +29,66 @@ namespace BewAktiv.Tests
             {
                 return;
             }
+            HoldDisplay();
             ManualResetEvent ready = new ManualResetEvent(false);
+            Exception failure = null;
             Thread thread = new Thread(() =>
             {
-                marshal = new Control();
-                marshal.CreateControl();
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 };
-                timer.Tick += delegate { Watch(); };
-                timer.Start();
-                ready.Set();
-                Application.Run();
+                try
+                {
+                    Control control = new Control();
+                    control.CreateControl();
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 };
+                    timer.Tick += delegate { Watch(); };
+                    timer.Start();
+                    marshal = control;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                finally
+                {
+                    ready.Set();
+                }
+                if (failure == null)
+                {
+                    Application.Run();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.WaitOne();
+            if (!ready.WaitOne(TimeSpan.FromSeconds(60)) || failure != null)
+            {
+                throw new InvalidOperationException("The window thread did not start", failure);
+            }
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern int XInitThreads();
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        private static IntPtr heldDisplay;
+
+        /// <summary>
+        /// Xvfb resets itself whenever its last client leaves, and a connection made during the
+        /// reset fails; Windows Forms then gives up for the whole process. So the display is
+        /// opened first, retried for up to half a minute, and that connection is kept open.
+        /// </summary>
+        private static void HoldDisplay()
+        {
+            XInitThreads();
+            for (int attempt = 0; attempt < 60 && heldDisplay == IntPtr.Zero; attempt++)
+            {
+                heldDisplay = XOpenDisplay(IntPtr.Zero);
+                if (heldDisplay == IntPtr.Zero)
+                {
+                    Thread.Sleep(500);
+                }
+            }
         }
 
         /// <summary>The texts of the message boxes shown since the last Reset.</summary>
