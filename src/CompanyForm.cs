@@ -690,7 +690,7 @@ namespace BewAktiv
                 }
                 else
                 {
-                    index = aryIDsCompany[0];
+                    index = 0;
                 }
                 // Show previous item
                 if (index > 0)
@@ -719,7 +719,7 @@ namespace BewAktiv
                 }
                 else
                 {
-                    index = aryIDsCompany[0];
+                    index = 0;
                 }
                 // Show next item
                 if ((index + 1) < aryIDsCompany.Count)

@@ -361,7 +361,12 @@ namespace BewAktiv
                 CompanyForm frm = new CompanyForm(mainForm, -1, companyIds);
                 frm.ShowDialog();
 
-                if (frm.ClosingResult != default(MainForm.ChangeState))
+                if (frm.ClosingResult == MainForm.ChangeState.DataDeleted)
+                {
+                    GlobalFunc.SelectRowById(dgvCompanies, colId.Index, frm.CompanyId);
+                    btnDelete.PerformClick();
+                }
+                else if (frm.ClosingResult != default(MainForm.ChangeState))
                 {
                     int index = dgvCompanies.FirstDisplayedScrollingRowIndex;
                     RefreshGrid();
@@ -479,7 +484,8 @@ namespace BewAktiv
         {
             // The main form's reference is cleared on close, so it no longer points to a disposed
             // list.
-            mainForm.companyListForm = null;
+            if (mainForm.companyListForm == this)
+                mainForm.companyListForm = null;
         }
 
         private void CompanyListForm_FormClosing(object sender, FormClosingEventArgs e)

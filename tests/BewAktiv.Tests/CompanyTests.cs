@@ -152,6 +152,19 @@ namespace BewAktiv.Tests
             Assert.Equal(0, Number("SELECT COUNT(*) FROM tblFirma WHERE Name = 'Gamma KG'"));
             Assert.Equal(2, Number("SELECT COUNT(*) FROM tblFirma"));
             Ui.Run(() => Assert.Equal(new[] { "Alpha AG", "Beta GmbH" }, Names(list)));
+
+            // A company saved in a form opened with New, then deleted there.
+            Ui.Expect<CompanyForm>(f =>
+            {
+                Ui.Get<TextBox>(f, "txtCompanyName").Text = "Delta SE";
+                Ui.Click(Ui.Get<Button>(f, "btnSave"));
+                Ui.Click(Ui.Get<Button>(f, "btnDelete"));
+            });
+            Ui.Answer(DialogResult.Yes);
+            Ui.Run(() => Ui.Click(Ui.Get<Button>(list, "btnNew")));
+            Assert.Contains("Delta SE", Ui.Messages.Last());
+            Assert.Equal(2, Number("SELECT COUNT(*) FROM tblFirma"));
+            Ui.Run(() => Assert.Equal(new[] { "Alpha AG", "Beta GmbH" }, Names(list)));
         }
 
         [Fact]
@@ -186,6 +199,24 @@ namespace BewAktiv.Tests
             Assert.Equal("Frau", Text("SELECT Anrede FROM tblAnrede JOIN tblFirma ON tblFirma.ID_Anrede = tblAnrede.ID_Anrede WHERE Name = 'Alpha AG'"));
             Assert.Equal(1, Number("SELECT COUNT(*) FROM tblFirma WHERE Name = 'Epsilon'"));
             Ui.Run(() => Assert.Contains("Epsilon", Names(list)));
+        }
+
+        [Fact]
+        public void StepsFromANewCompanyStartAtTheFirstEntry()
+        {
+            // A first company by name with a high id: ids in list order are 9, 1, 2, 3.
+            Exec("INSERT INTO tblFirma (ID_Firma, Name, Vormerken) VALUES (9, 'Aaron OHG', 0)");
+            CompanyListForm list = OpenList();
+            Ui.Expect<CompanyForm>(f =>
+            {
+                Ui.Click(Ui.Get<Button>(f, "btnPrevious"));
+                Assert.Equal("", Ui.Get<TextBox>(f, "txtCompanyName").Text);
+                Assert.False(Ui.Get<Button>(f, "btnPrevious").Enabled);
+                Ui.Click(Ui.Get<Button>(f, "btnNext"));
+                Assert.Equal("Alpha AG", Ui.Get<TextBox>(f, "txtCompanyName").Text);
+                Ui.Click(Ui.Get<Button>(f, "btnCancel"));
+            });
+            Ui.Run(() => Ui.Click(Ui.Get<Button>(list, "btnNew")));
         }
 
         [Fact]
@@ -247,6 +278,18 @@ namespace BewAktiv.Tests
                 Assert.False(Ui.Get<ToolStripButton>(Main, "tsFirmenliste2").Visible);
                 Assert.False(Ui.Get<Button>(list, "btnCompanyList2").Enabled);
             });
+
+            // Closing the second list leaves the first one refreshed by an edit in the second.
+            CompanyListForm first = OpenList();
+            Ui.Run(() => list.Close());
+            Ui.Run(() => Ui.Call(Main, "tsFirmen2_Click", Main, EventArgs.Empty));
+            Ui.Expect<CompanyForm>(f =>
+            {
+                Ui.Get<TextBox>(f, "txtCity").Text = "Hamburg";
+                Ui.Click(Ui.Get<Button>(f, "btnOk"));
+            });
+            Ui.Run(() => Ui.Click(Ui.Get<Button>(Ui.Open<CompanyListAltForm>(), "btnDetails")));
+            Ui.Run(() => Assert.Equal("Hamburg", Ui.Get<DataGridView>(first, "dgvCompanies")[Ui.Get<DataGridViewColumn>(first, "colCity").Index, 1].Value));
         }
     }
 }
