@@ -31,7 +31,7 @@ namespace BewAktiv
                 {
                     // Without a translator the label's current text is reused as the heading,
                     // above the registration lines.
-                    string registeredFor = m_form.translator != null ? m_form.translator.GetTranslation("~registeredFor") : lbInformation.Text;
+                    string registeredFor = m_form != null && m_form.translator != null ? m_form.translator.GetTranslation("~registeredFor") : lbInformation.Text;
                     lbInformation.Text = registeredFor + Environment.NewLine;
 
                     foreach (string str in m_keyData.Data)
@@ -39,8 +39,8 @@ namespace BewAktiv
                         lbInformation.Text += str + Environment.NewLine;
                     }
 
-                    lbAboutRegState.Text = m_form.translator != null ? m_form.translator.GetTranslation("~aboutRegStateFV") : lbAboutRegState.Text;
-                    lbaboutText.Text = m_form.translator != null ? m_form.translator.GetTranslation("~infoAboutFullVersionFV") : lbaboutText.Text;
+                    lbAboutRegState.Text = m_form != null && m_form.translator != null ? m_form.translator.GetTranslation("~aboutRegStateFV") : lbAboutRegState.Text;
+                    lbaboutText.Text = m_form != null && m_form.translator != null ? m_form.translator.GetTranslation("~infoAboutFullVersionFV") : lbaboutText.Text;
                 }
 
                 DateTime now = DateTime.Now;

@@ -128,9 +128,14 @@ namespace BewAktiv
                 strSql = String.Format(strSql, havingCondition);
                 t = globalFunc.DBGetDataTable(strSql);
 
-                // On an empty result the method returns with the grid already cleared.
+                // On an empty result the method returns with the grid already cleared, the count
+                // shown and no ids to step through.
                 if (GlobalFunc.IsEmptyValue(t))
+                {
+                    companyIds = null;
+                    UpdateRowCount();
                     return;
+                }
 
                 List<DataGridViewRow> rowList = new List<DataGridViewRow>(t != null ? t.Rows.Count : 0);
                 foreach (DataRow r in t.Rows)
@@ -178,8 +183,7 @@ namespace BewAktiv
                     dgvCompanies.CurrentCell = dgvCompanies[1, 0];
 
                 // companyIds is passed to every CompanyForm opened from this list.
-                if (listMain != null)
-                    companyIds = listMain.ToArray();
+                companyIds = listMain != null ? listMain.ToArray() : null;
             }
             catch (Exception ex)
             {

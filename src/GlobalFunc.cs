@@ -597,18 +597,18 @@ namespace BewAktiv
             {
                 return false;
             }
-            strIPAddress = strIPAddress.Replace("0", "");   	//0- Characters entfernen
-            strIPAddress = strIPAddress.Replace("..", ".0.");	//Trick -> automatisch validieren
-            // The input cannot be empty here, because an empty string returned false above. A
-            // string made only of zeros becomes empty after the Replace, though, and then
-            // Substring(-1) throws.
-            if (strIPAddress.Substring(strIPAddress.Length - 1) == ".")
+            string[] octets = strIPAddress.Split('.');
+            for (int i = 0; i < octets.Length; i++)
             {
-                strIPAddress += "0";
+                // führende Nullen je Oktett entfernen ("010" -> "10", "000" -> "0"); ein leeres
+                // Oktett bleibt leer und damit ungültig
+                if (octets[i].Length > 0)
+                    octets[i] = octets[i].TrimStart('0').PadLeft(1, '0');
             }
+            strIPAddress = string.Join(".", octets);
 
             IPAddress objResult = null;
-            if (IPAddress.TryParse(strIPAddress, out objResult) == true)
+            if (octets.Length == 4 && IPAddress.TryParse(strIPAddress, out objResult) == true)
             {
                 return true;
             }
@@ -843,7 +843,9 @@ namespace BewAktiv
                         // a duplicate yields 0 rather than -1.
                         return Convert.ToInt32(box.SelectedValue);
                     }
-                    DBAktion("INSERT INTO " + dbTableName + " (" + dbColumnName + ") VALUES ('" + userInput + "')");
+                    // A failed insert (DBAktion gives -1) has no new identity to read.
+                    if (DBAktion("INSERT INTO " + dbTableName + " (" + dbColumnName + ") VALUES ('" + userInput + "')") < 1)
+                        return -1;
                     // @@IDENTITY is read on the same connection right after the insert, so it
                     // gives the identity that insert generated.
                     intObjectID = Convert.ToInt32(DBGetDecimal("SELECT @@IDENTITY AS ID FROM " + dbTableName));
@@ -900,7 +902,9 @@ namespace BewAktiv
                         MessageBox.Show(strWarning, MainForm.AppTitle, MessageBoxButtons.OK);
                         return Convert.ToInt32(box.SelectedValue);
                     }
-                    DBAktion("INSERT INTO " + dbTableName + " (" + dbColumnName + ") VALUES ('" + userInput + "')");
+                    // A failed insert (DBAktion gives -1) has no new identity to read.
+                    if (DBAktion("INSERT INTO " + dbTableName + " (" + dbColumnName + ") VALUES ('" + userInput + "')") < 1)
+                        return -1;
                     intObjectID = Convert.ToInt32(DBGetDecimal("SELECT @@IDENTITY AS ID FROM " + dbTableName));
                 }
                 return intObjectID; //alle ok -> Object-ID
@@ -1695,6 +1699,7 @@ namespace BewAktiv
                         {
                             readValue = (string)value;
                         }
+                        rk.Close();
                     }
                 }
                 catch (Exception ex)
@@ -1721,6 +1726,7 @@ namespace BewAktiv
                     if (rk != null)
                     {
                         rk.SetValue(keyName, value);
+                        rk.Close();
                         // Flush writes the change to disk right away instead of waiting for the
                         // system to do it lazily.
                         Registry.CurrentUser.Flush();

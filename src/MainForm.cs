@@ -277,6 +277,7 @@ namespace BewAktiv
             
                 AboutForm frmAbout = new AboutForm(m_keyData, this);
                 frmAbout.ShowDialog();
+                frmAbout.Dispose();
             
         }
 
@@ -414,6 +415,7 @@ namespace BewAktiv
         {
                 ReportsForm frmBerichte = new ReportsForm(m_keyData, this);
                 frmBerichte.ShowDialog();
+                frmBerichte.Dispose();
         }
 
         #endregion  // local

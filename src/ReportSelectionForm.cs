@@ -487,7 +487,9 @@ namespace BewAktiv
                     {
                         if (string.IsNullOrEmpty(sqlRest)) { sqlRest += " WHERE "; }
                         else { sqlRest += " AND "; }
-                        _d2 = DateTime.Parse(txtDatumBis.Text);
+                        // The end date counts whole, up to its last second, so an interview's
+                        // time of day on that date is included.
+                        _d2 = DateTime.Parse(txtDatumBis.Text).Date.Add(new TimeSpan(23, 59, 59));
                         sqlRest += "{0} <= CONVERT(DATETIME, '" + GlobalFunc.FormatSqlDate(_d2) + "', 102) ";
                         sqlRest = string.Format(sqlRest, sFldDate);
                     }                  

@@ -69,6 +69,7 @@ namespace BewAktiv
                     {
                         report.ShowDialog();
                     }
+                    report.Dispose();
                 }
                 catch (Exception ex)
                 {

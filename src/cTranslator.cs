@@ -84,7 +84,7 @@ namespace BewAktiv    {
                     Stream stream = asm.GetManifestResourceStream("BewAktiv.language.xml");
                     if (stream != null)
                     {
-                        xr = XmlReader.Create(stream);
+                        xr = XmlReader.Create(stream, new XmlReaderSettings { CloseInput = true });
                     }
                     else
                     {
@@ -99,6 +99,7 @@ namespace BewAktiv    {
 
                 // fetch lng sets
                 GetXMLTranslations(xr, translations, languageShortCut);
+                xr.Close();
             }
             catch (Exception ex)
             {
@@ -122,7 +123,7 @@ namespace BewAktiv    {
 
         /// <summary>
         /// This list is created again on every successful load and filled from the 'languages' or
-        /// 'lang-ids' attributes.
+        /// 'lang-codes' attributes.
         /// </summary>
         public List<string> LanguageIds
         {
@@ -194,7 +195,7 @@ namespace BewAktiv    {
                                 if (xr.Name == "translation")
                                     languages = xr.GetAttribute("languages");
                                 else
-                                    languages = xr.GetAttribute("lang-ids");
+                                    languages = xr.GetAttribute("lang-codes");
                                 // Each listed id is added, and the first one becomes the default
                                 // when no code was given. For example, "en,de,es,pt" adds four
                                 // ids, and "en" is used.
@@ -419,9 +420,22 @@ namespace BewAktiv    {
                     // are left as they are.
                     if (!String.IsNullOrEmpty(comboBox.ValueMember))
                         return;
-                    foreach (object item in comboBox.Items)
+                    // Plain string items are "~key" texts themselves. As with the other
+                    // controls, the keys are kept in the Tag, since translate may be called
+                    // multiple time.
+                    if (!(comboBox.Tag is object[]))
                     {
-                        Translate(item, toolTip);
+                        object[] keys = new object[comboBox.Items.Count];
+                        comboBox.Items.CopyTo(keys, 0);
+                        comboBox.Tag = keys;
+                    }
+                    object[] items = (object[])comboBox.Tag;
+                    for (int i = 0; i < items.Length && i < comboBox.Items.Count; i++)
+                    {
+                        if (items[i] is string)
+                            comboBox.Items[i] = GetTranslation((string)items[i]);
+                        else
+                            Translate(items[i], toolTip);
                     }
                 }
             }
@@ -451,6 +465,13 @@ namespace BewAktiv    {
                     if (IgnoreTag(toolStripDropDownItem.Tag))
                         toolStripDropDownItem.Tag = toolStripDropDownItem.Text;
                     toolStripDropDownItem.Text = GetTranslation(toolStripDropDownItem.Tag.ToString());
+                    // Menu items are drop-down items too: their sub-items are walked here.
+                    foreach (object item in toolStripDropDownItem.DropDownItems)
+                    {
+                        if (item is ToolStripSeparator)
+                            continue;
+                        Translate(item, toolTip);
+                    }
                 }
             }
 

@@ -60,6 +60,49 @@ namespace BewAktiv.Tests
         }
 
         [Fact]
+        public void TranslationReachesSubmenusAndTheStringItemsOfAComboBoxOnEverySwitch()
+        {
+            Ui.Run(() =>
+            {
+                Form form = new Form();
+                MenuStrip menu = new MenuStrip();
+                ToolStripMenuItem reports = new ToolStripMenuItem("~berichte");
+                reports.DropDownItems.Add(new ToolStripMenuItem("~beenden"));
+                menu.Items.Add(reports);
+                ComboBox box = new ComboBox();
+                box.Items.AddRange(new object[] { "~berichte", "~beenden" });
+                form.Controls.Add(menu);
+                form.Controls.Add(box);
+
+                Main.translator.Translate(form, null);
+                Assert.Equal("Beenden", reports.DropDownItems[0].Text);
+                Assert.Equal(new[] { "Berichte", "Beenden" }, box.Items.Cast<string>());
+                Main.translator.Reload("en");
+                Main.translator.Translate(form, null);
+                Assert.Equal("Exit", reports.DropDownItems[0].Text);
+                Assert.Equal(new[] { "Reports", "Exit" }, box.Items.Cast<string>());
+                form.Dispose();
+            });
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void AWordbookOfLangStringsTakesItsLanguagesFromTheCodes()
+        {
+            string file = System.IO.Path.Combine(Dir, "wordbook.xml");
+            System.IO.File.WriteAllText(file, "<lang-strings lang-ids=\"3,0\" lang-codes=\"en,de\">"
+                + "<text ident=\"~beenden\" en=\"Exit\" de=\"Beenden\"/></lang-strings>");
+            Ui.Run(() =>
+            {
+                cTranslator translator = new cTranslator(file, null);
+                Assert.Equal(new[] { "en", "de" }, translator.LanguageIds);
+                Assert.Equal("Exit", translator.GetTranslation("~beenden"));
+                translator.Dispose();
+            });
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
         public void ExitAndClosingAListKeepTheirSizeAndPositionForTheNextTime()
         {
             Toolbar("tsFirmenliste");

@@ -69,6 +69,10 @@ namespace BewAktiv.Tests
                 Ui.Get<TextBox>(s, "txtDatumBis").Text = string.Format("{0:d}", new DateTime(2026, 5, 3));
                 Create(s);
                 Assert.Equal(1, Reports());
+                // The end date is the interview's day: held at 10:00, it is in the report.
+                Ui.Get<TextBox>(s, "txtDatumBis").Text = string.Format("{0:d}", new DateTime(2026, 5, 4));
+                Create(s);
+                Assert.Equal(2, Reports());
             });
             Assert.Equal(new[] { "Keine Daten gefunden!", "Keine Daten gefunden!" }, Ui.Messages);
         }
