@@ -164,7 +164,7 @@ namespace BewAktiv
 
         private void lblDatum1_Click(object sender, EventArgs e)
         {
-            TextBox txtDatum = MainForm.GetDatumTextBoxName(sender);
+            TextBox txtDatum = MainForm.GetDatumTextBox(sender);
             if (txtDatum != null)
             {
                 txtDatum.Text = DateTime.Today.ToShortDateString();

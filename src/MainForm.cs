@@ -5,7 +5,7 @@ namespace BewAktiv
 {
     public class MainForm : System.Windows.Forms.Form
     {
-        #region enum FormHasChanged
+        #region enum ChangeState
         public enum ChangeState
         {
             None,
@@ -15,7 +15,7 @@ namespace BewAktiv
             DataUnchanged,
             DataRelatedChanged,
         }
-        #endregion  // enum FormHasChanged
+        #endregion  // enum ChangeState
 
         #region Konstanten
         private const string KeyFileName = "bewaktivkey11";
@@ -26,7 +26,7 @@ namespace BewAktiv
         public cTranslator translator;
         #endregion  // private Felder
 
-        #region pulbic
+        #region public
         public CompanyListForm companyListForm;
         public ApplicationListForm applicationsForm;
         public InterviewListForm interviewsForm;
@@ -55,7 +55,7 @@ namespace BewAktiv
         #region EventHandler
 
         #region Form-Events
-        private void frmStartFmgr_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             globals = new GlobalFunc();
             globals.MainForm = this;
@@ -195,12 +195,12 @@ namespace BewAktiv
         {
             if (!IsFormOpen(typeof(CompanyListAltForm), this))
             {
-                CompanyListAltForm frmStartFirm_OeDB = new CompanyListAltForm(this);
-                frmStartFirm_OeDB.MdiParent = this;
-                frmStartFirm_OeDB.Show();
+                CompanyListAltForm companyListAltForm = new CompanyListAltForm(this);
+                companyListAltForm.MdiParent = this;
+                companyListAltForm.Show();
 
-                frmStartFirm_OeDB.Location = GetChildFormLocation(frmStartFirm_OeDB);
-                frmStartFirm_OeDB.Size = new System.Drawing.Size(GetChildFormSize(frmStartFirm_OeDB));
+                companyListAltForm.Location = GetChildFormLocation(companyListAltForm);
+                companyListAltForm.Size = new System.Drawing.Size(GetChildFormSize(companyListAltForm));
             }
         }
 
@@ -246,8 +246,7 @@ namespace BewAktiv
         public static bool IsFormOpen(Type formType, MainForm form1)
         {
             Form foundForm;
-            bool tmpReturn = IsFormOpen(formType, form1, out foundForm);
-            return tmpReturn;
+            return IsFormOpen(formType, form1, out foundForm);
         }
         /// <summary>
         /// Only the first MDI child of exactly this type is matched, so subclasses do not count. A
@@ -385,9 +384,9 @@ namespace BewAktiv
         #endregion  // EventHandler
 
         #region local
-        public static TextBox GetDatumTextBoxName(object clickedObject)
+        public static TextBox GetDatumTextBox(object clickedObject)
         {
-            TextBox tmpReturn = null;
+            TextBox datumTextBox = null;
             try
             {
                 Type clickedType = clickedObject.GetType();
@@ -401,14 +400,14 @@ namespace BewAktiv
                     // missing text box or a control of another type ends in the catch, which shows
                     // an error and returns null.
                     string datumTxtBoxName = "txtDatum" + lblClicked.Name.Substring(8, 1);
-                    tmpReturn = ((TextBox)lblClicked.Parent.Controls[datumTxtBoxName]);
+                    datumTextBox = ((TextBox)lblClicked.Parent.Controls[datumTxtBoxName]);
                 }
             }
             catch (Exception ex)
             {
                 ShowError("GetDatumTextBoxName", ex.Message);
             }
-            return tmpReturn;
+            return datumTextBox;
         }
 
         void tsBerichte_Click(object sender, EventArgs e)
@@ -733,7 +732,7 @@ namespace BewAktiv
             this.Name = "MainForm";
             this.Text = "BewAktiv";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Load += new System.EventHandler(this.frmStartFmgr_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);
