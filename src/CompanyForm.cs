@@ -31,11 +31,11 @@ namespace BewAktiv
 
         /// <summary>
         /// idsFirma is the order the previous and next buttons step through. When it is null,
-        /// stepping does nothing. l_IDFirma is -1 for a new company.
+        /// stepping does nothing. idFirma is -1 for a new company.
         /// </summary>
-        public CompanyForm(MainForm form1, int l_IDFirma, int[] idsFirma)
+        public CompanyForm(MainForm form1, int idFirma, int[] idsFirma)
         {
-            CompanyId = l_IDFirma;
+            CompanyId = idFirma;
             mainForm = form1;
             globalFunc = mainForm.globals;
             companyIds = idsFirma;
@@ -219,7 +219,7 @@ namespace BewAktiv
         }
         public void FillBranches()
         {
-            globalFunc.ObjectBoxFill(lstSector, "tblBranche", "ID_Branche", "Branche"); ;
+            globalFunc.ObjectBoxFill(lstSector, "tblBranche", "ID_Branche", "Branche");
         }
         private void btnSectorMinus_Click(object sender, EventArgs e)
         {
@@ -331,14 +331,14 @@ namespace BewAktiv
                 string sql;
                 // This separator goes between every SET pair and every VALUES item. The INSERT
                 // column list and the VALUES list must keep the same order.
-                string Quote = ", ";
+                string separator = ", ";
                 if (CompanyId > -1)
                 {
-                    sql = "UPDATE tblFirma SET Name = " + companyName + Quote + "Zusatz1 = " + addition1 + Quote + "Zusatz2 = " + addition2 + Quote + "Strasse = " + street + Quote + "PLZ = " + zip + Quote + "Ort = " + city + Quote + "Bundesland = " + state + Quote + "Land = " + country + Quote + "ID_BRANCHE = " + branchId + Quote + "Telefon = " + phone + Quote + "Fax = " + fax + Quote + "EMail = " + email + Quote + "Internet = " + webpage + Quote + "ID_Anrede = " + salutationId + Quote + "Kontaktperson_Name = " + contactName + Quote + "Kontaktperson_Position = " + contactPosition + Quote + "Kontaktperson_Telefon = " + contactPhone + Quote + "Kontaktperson_Fax = " + contactFax + Quote + "Kontaktperson_EMail = " + contactEmail + Quote + "Vormerken = " + marked + Quote + "Bemerkung = " + remark + " WHERE ID_Firma = " + companyIdText;
+                    sql = "UPDATE tblFirma SET Name = " + companyName + separator + "Zusatz1 = " + addition1 + separator + "Zusatz2 = " + addition2 + separator + "Strasse = " + street + separator + "PLZ = " + zip + separator + "Ort = " + city + separator + "Bundesland = " + state + separator + "Land = " + country + separator + "ID_BRANCHE = " + branchId + separator + "Telefon = " + phone + separator + "Fax = " + fax + separator + "EMail = " + email + separator + "Internet = " + webpage + separator + "ID_Anrede = " + salutationId + separator + "Kontaktperson_Name = " + contactName + separator + "Kontaktperson_Position = " + contactPosition + separator + "Kontaktperson_Telefon = " + contactPhone + separator + "Kontaktperson_Fax = " + contactFax + separator + "Kontaktperson_EMail = " + contactEmail + separator + "Vormerken = " + marked + separator + "Bemerkung = " + remark + " WHERE ID_Firma = " + companyIdText;
                 }
                 else
                 {
-                    sql = "INSERT INTO tblFirma (Name, Zusatz1, Zusatz2, Strasse, PLZ, Ort, Bundesland, Land, ID_BRANCHE, Telefon, Fax, EMail, Internet, ID_ANREDE, Kontaktperson_Name, Kontaktperson_Position, Kontaktperson_Telefon, Kontaktperson_Fax, Kontaktperson_EMail, Vormerken, Bemerkung) VALUES (" + companyName + Quote + addition1 + Quote + addition2 + Quote + street + Quote + zip + Quote + city + Quote + state + Quote + country + Quote + branchId + Quote + phone + Quote + fax + Quote + email + Quote + webpage + Quote + salutationId + Quote + contactName + Quote + contactPosition + Quote + contactPhone + Quote + contactFax + Quote + contactEmail + Quote + marked + Quote + remark + ")";
+                    sql = "INSERT INTO tblFirma (Name, Zusatz1, Zusatz2, Strasse, PLZ, Ort, Bundesland, Land, ID_BRANCHE, Telefon, Fax, EMail, Internet, ID_ANREDE, Kontaktperson_Name, Kontaktperson_Position, Kontaktperson_Telefon, Kontaktperson_Fax, Kontaktperson_EMail, Vormerken, Bemerkung) VALUES (" + companyName + separator + addition1 + separator + addition2 + separator + street + separator + zip + separator + city + separator + state + separator + country + separator + branchId + separator + phone + separator + fax + separator + email + separator + webpage + separator + salutationId + separator + contactName + separator + contactPosition + separator + contactPhone + separator + contactFax + separator + contactEmail + separator + marked + separator + remark + ")";
                 }
                 // Both branches build one statement. CompanyId decides the kind: -1 means the form
                 // holds a record that is not yet stored, so it inserts, and any other value
@@ -626,10 +626,10 @@ namespace BewAktiv
                 {
                     // The id comes from the hidden first column that LoadApplications fills.
                     int id = Convert.ToInt32(dgvApplications.CurrentRow.Cells[colApplicationId.Index].Value);
-                    string relatedTable = "";
+                    string userMessage = "";
                     // No dependent tables are passed, so only the application row itself is
                     // targeted.
-                    bool deleted = globalFunc.DeleteDataset("tblBewerbung", "ID_Bewerbung", id, new string[0], relatedTable, false);
+                    bool deleted = globalFunc.DeleteDataset("tblBewerbung", "ID_Bewerbung", id, new string[0], userMessage, false);
                     if (deleted)
                     {
                         // The row leaves the grid only if the delete reported success. The
@@ -656,8 +656,8 @@ namespace BewAktiv
                 {
                     // The id is read from the hidden interview id column.
                     int id = Convert.ToInt32(dgvInterviews.CurrentRow.Cells[colInterviewId.Index].Value);
-                    string relatedTable = "";
-                    bool deleted = globalFunc.DeleteDataset("tblVorstellung", "ID_Vorstellung", id, new string[0], relatedTable, false);
+                    string userMessage = "";
+                    bool deleted = globalFunc.DeleteDataset("tblVorstellung", "ID_Vorstellung", id, new string[0], userMessage, false);
                     if (deleted)
                     {
                         // The grid row is removed only on a successful delete. The related-change

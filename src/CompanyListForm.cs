@@ -72,7 +72,7 @@ namespace BewAktiv
                 // gives 1 September.
                 dtpNoApplicationsSince.Value = DateTime.Now;
                 dtpNoApplicationsSince.Value = DateTime.Now.AddMonths(-6);
-                dtpNoApplicationsSince.Value = dtpNoApplicationsSince.Value.AddDays((double)(-dtpNoApplicationsSince.Value.Day + 1));
+                dtpNoApplicationsSince.Value = dtpNoApplicationsSince.Value.AddDays(-dtpNoApplicationsSince.Value.Day + 1);
                 // The picker starts unchecked, so the date filter is off until the user ticks it.
                 // GetFilterCondition reads only Checked.
                 dtpNoApplicationsSince.Checked = false;

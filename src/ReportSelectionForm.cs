@@ -419,7 +419,7 @@ namespace BewAktiv
                                 "tblFirma.Vormerken, tblBranche.Branche {0} ORDER BY Name;"; break;
                     // This query is the same as the one for 'f'. Only the HAVING column added
                     // later differs.
-                    case 'p': sql = sql = "SELECT tblFirma.ID_FIRMA, tblFirma.Name, " +
+                    case 'p': sql = "SELECT tblFirma.ID_FIRMA, tblFirma.Name, " +
                             "tblFirma.PLZ, tblFirma.Ort, tblFirma.Land, tblFirma.Vormerken, tblBranche.Branche, " +
                                 "Max(tblBewerbung.Datum_Bewerbung) AS LetzteBewerbung " +
                             "FROM (tblFirma " +

@@ -362,8 +362,8 @@ namespace BewAktiv    {
             else if (obj is Panel)
             {
                 {
-                    Panel gb = (Panel)obj;
-                    foreach (Control ctrl in gb.Controls)
+                    Panel panel = (Panel)obj;
+                    foreach (Control ctrl in panel.Controls)
                     {
                         Translate(ctrl, toolTip);
                     }
