@@ -286,7 +286,7 @@ namespace BewAktiv
                     GlobalFunc.SelectRowById(dgvCompanies, colId.Index, frm.CompanyId);
                     btnDelete.PerformClick();
                 }
-                else if (frm.ClosingResult != default(MainForm.ChangeState))
+                else if (frm.ClosingResult != MainForm.ChangeState.DataUnchanged)
                 {
                     int index = dgvCompanies.FirstDisplayedScrollingRowIndex;
                     RefreshGrid();
@@ -370,7 +370,7 @@ namespace BewAktiv
                     GlobalFunc.SelectRowById(dgvCompanies, colId.Index, frm.CompanyId);
                     btnDelete.PerformClick();
                 }
-                else if (frm.ClosingResult != default(MainForm.ChangeState))
+                else if (frm.ClosingResult != MainForm.ChangeState.DataUnchanged)
                 {
                     int index = dgvCompanies.FirstDisplayedScrollingRowIndex;
                     RefreshGrid();
