@@ -26,9 +26,9 @@ namespace BewAktiv
 
         private Label lblHinweis;
 
-        private MainForm _frm1 = null;
+        private MainForm _mainForm = null;
 
-        private GlobalFunc _g = null;
+        private GlobalFunc _globalFunc = null;
 
         private char _rType;
         private bool _withHelp = false;
@@ -187,7 +187,7 @@ namespace BewAktiv
 
             try
             {
-                _frm1 = form1; _g = _frm1.globals;
+                _mainForm = form1; _globalFunc = _mainForm.globals;
                 // Both values come from the key data, and CreateReport reads them to limit the
                 // number of rows.
                 _withHelp = kd.Loaded; _nHelpStep = kd.Checksum;
@@ -202,14 +202,14 @@ namespace BewAktiv
                 string sCompaniesList   = "~firmenliste2";
 
                 // translated:
-                if (_frm1.translator != null)
+                if (_mainForm.translator != null)
                 {
-                    sReportSelection = _frm1.translator.GetTranslation(sReportSelection);
-                    sApplications    = _frm1.translator.GetTranslation(sApplications);
-                    sAppointments    = _frm1.translator.GetTranslation(sAppointments);
-                    sEfforts         = _frm1.translator.GetTranslation(sEfforts);
-                    sCompanies       = _frm1.translator.GetTranslation(sCompanies);
-                    sCompaniesList   = _frm1.translator.GetTranslation(sCompaniesList);
+                    sReportSelection = _mainForm.translator.GetTranslation(sReportSelection);
+                    sApplications    = _mainForm.translator.GetTranslation(sApplications);
+                    sAppointments    = _mainForm.translator.GetTranslation(sAppointments);
+                    sEfforts         = _mainForm.translator.GetTranslation(sEfforts);
+                    sCompanies       = _mainForm.translator.GetTranslation(sCompanies);
+                    sCompaniesList   = _mainForm.translator.GetTranslation(sCompaniesList);
                 }
 
                 // The title also becomes the heading of the HTML report, through BuildHtmlHeader.
@@ -248,7 +248,7 @@ namespace BewAktiv
 
         #region Validation
 
-        private bool _CheckInputs()
+        private bool CheckInputs()
         {
             try
             {
@@ -267,7 +267,7 @@ namespace BewAktiv
                         // A translated message is appended only when a translator exists, but the
                         // newline is always appended. So an invalid date still makes sFYI
                         // non-empty and blocks the report.
-                        if (_frm1.translator != null) { sFYI += _frm1.translator.GetTranslation("~gueltigesStartdatumEingeben"); }
+                        if (_mainForm.translator != null) { sFYI += _mainForm.translator.GetTranslation("~gueltigesStartdatumEingeben"); }
                         sFYI += "\n";
                     }
                 }
@@ -278,7 +278,7 @@ namespace BewAktiv
                         _date.CompareTo(defDateMin) < 0 ||
                         _date.CompareTo(DateTime.MaxValue) > 0)
                     {
-                        if (_frm1.translator != null) { sFYI += _frm1.translator.GetTranslation("~gueltigesEnddatumEingeben"); }
+                        if (_mainForm.translator != null) { sFYI += _mainForm.translator.GetTranslation("~gueltigesEnddatumEingeben"); }
                         sFYI += "\n";
                     }
                 }
@@ -307,13 +307,13 @@ namespace BewAktiv
                 string sCity = "~ort";
                 string sPLZ  = "~plz";
 
-                if (_frm1 != null && _frm1.translator != null) 
+                if (_mainForm != null && _mainForm.translator != null) 
                 {
                     // The form texts are translated first, and the combo label is replaced
                     // afterwards for 'f' and 'p'.
-                    _frm1.translator.Translate(this, null);  
-                    sCity    = _frm1.translator.GetTranslation(sCity);  
-                    sPLZ     = _frm1.translator.GetTranslation(sPLZ);  
+                    _mainForm.translator.Translate(this, null);  
+                    sCity    = _mainForm.translator.GetTranslation(sCity);  
+                    sPLZ     = _mainForm.translator.GetTranslation(sPLZ);  
                 }
 
                 if (_rType == 'f')
@@ -322,14 +322,14 @@ namespace BewAktiv
                     // For 'f' and 'p' the combo lists city or postcode values from tblFirma.
                     // Otherwise it holds company IDs with their names, which the WHERE clause
                     // expects.
-                    _g.ObjectBoxFill(cmbFo, "tblFirma", "Ort");
+                    _globalFunc.ObjectBoxFill(cmbFo, "tblFirma", "Ort");
                 }
                 else if (_rType == 'p')
                 {
                     lblFoPlOr.Text = sPLZ;
-                    _g.ObjectBoxFill(cmbFo, "tblFirma", "PLZ");
+                    _globalFunc.ObjectBoxFill(cmbFo, "tblFirma", "PLZ");
                 }
-                else { _g.ObjectBoxFill(cmbFo, "tblFirma", "ID_Firma", "Name", true); }
+                else { _globalFunc.ObjectBoxFill(cmbFo, "tblFirma", "ID_Firma", "Name", true); }
             }
             catch (Exception ex) { MainForm.ShowError("ReportSelection_Load", ex.Message); }
         }
@@ -349,7 +349,7 @@ namespace BewAktiv
             {
                 // Validation runs first, so the DateTime.Parse calls below only ever see text that
                 // TryParse has already accepted.
-                if (!_CheckInputs()) { return; }
+                if (!CheckInputs()) { return; }
 
                 // Variablen
                 string sql = "";
@@ -499,12 +499,12 @@ namespace BewAktiv
                 sql = string.Format(sql, sqlRest);
 
                 // A null table is treated the same as an empty result.
-                dt = _g.DBGetDataTable(sql);
+                dt = _globalFunc.DBGetDataTable(sql);
 
                 if (dt == null || dt.Rows.Count < 1)
                 {
                     sNotFound = "~keineDatenGefunden";
-                    if (_frm1.translator != null) { sNotFound = _frm1.translator.GetTranslation(sNotFound); }
+                    if (_mainForm.translator != null) { sNotFound = _mainForm.translator.GetTranslation(sNotFound); }
                     System.Windows.Forms.MessageBox.Show(sNotFound, MainForm.AppTitle);
                     // For 'm', an empty result also sets DialogResult to Cancel. On a form shown
                     // modally this closes the dialog and reports the cancel to the caller.
@@ -607,22 +607,22 @@ namespace BewAktiv
                 string sKeyLand     = "~land";
                 string sKeyLBewerbg = "~letzteBewerbung";
 
-                if (_frm1.translator != null)
+                if (_mainForm.translator != null)
                 {
-                    sKeyFirma   = _frm1.translator.GetTranslation(sKeyFirma);
-                    sKeyBranche = _frm1.translator.GetTranslation(sKeyBranche);
-                    sKeyDatum   = _frm1.translator.GetTranslation(sKeyDatum);
-                    sKeyForm    = _frm1.translator.GetTranslation(sKeyForm);
-                    sKeyAnlass  = _frm1.translator.GetTranslation(sKeyAnlass);
-                    sKeyStatus  = _frm1.translator.GetTranslation(sKeyStatus);
-                    sKeyUhrzeit = _frm1.translator.GetTranslation(sKeyUhrzeit);
-                    sKeyBeruf   = _frm1.translator.GetTranslation(sKeyBeruf);
-                    sKeyBemerkung=_frm1.translator.GetTranslation(sKeyBemerkung);
-                    sKeyKosten  = _frm1.translator.GetTranslation(sKeyKosten);
-                    sKeyPLZ     = _frm1.translator.GetTranslation(sKeyPLZ);
-                    sKeyOrt     = _frm1.translator.GetTranslation(sKeyOrt);
-                    sKeyLand    = _frm1.translator.GetTranslation(sKeyLand);
-                    sKeyLBewerbg= _frm1.translator.GetTranslation(sKeyLBewerbg);
+                    sKeyFirma   = _mainForm.translator.GetTranslation(sKeyFirma);
+                    sKeyBranche = _mainForm.translator.GetTranslation(sKeyBranche);
+                    sKeyDatum   = _mainForm.translator.GetTranslation(sKeyDatum);
+                    sKeyForm    = _mainForm.translator.GetTranslation(sKeyForm);
+                    sKeyAnlass  = _mainForm.translator.GetTranslation(sKeyAnlass);
+                    sKeyStatus  = _mainForm.translator.GetTranslation(sKeyStatus);
+                    sKeyUhrzeit = _mainForm.translator.GetTranslation(sKeyUhrzeit);
+                    sKeyBeruf   = _mainForm.translator.GetTranslation(sKeyBeruf);
+                    sKeyBemerkung=_mainForm.translator.GetTranslation(sKeyBemerkung);
+                    sKeyKosten  = _mainForm.translator.GetTranslation(sKeyKosten);
+                    sKeyPLZ     = _mainForm.translator.GetTranslation(sKeyPLZ);
+                    sKeyOrt     = _mainForm.translator.GetTranslation(sKeyOrt);
+                    sKeyLand    = _mainForm.translator.GetTranslation(sKeyLand);
+                    sKeyLBewerbg= _mainForm.translator.GetTranslation(sKeyLBewerbg);
                 }
 
                 switch (_rType)
@@ -649,20 +649,20 @@ namespace BewAktiv
                 // The year in the footer is the current year, but never earlier than 2013.
                 string sYear = (dNow.CompareTo(dCDate) > -1) ? dNow.Year.ToString("0000") : "2013";
                 string sCopyRight = "";
-                if (_frm1 != null && (_frm1.translator != null)) 
+                if (_mainForm != null && (_mainForm.translator != null)) 
                 {
-                    string txx = _frm1.translator.GetTranslation("~printFooterText");
+                    string footerFormat = _mainForm.translator.GetTranslation("~printFooterText");
                     // The translated footer text is used as a format string, with {0} taking the
                     // year. A null translation leaves the footer empty.
-                    if (txx != null) { sCopyRight = string.Format(txx, sYear); }
+                    if (footerFormat != null) { sCopyRight = string.Format(footerFormat, sYear); }
                 }
                 sHTMLTable += GlobalFunc.BuildHtmlFooter(sCopyRight);
 
                 // The report window is shown non-modally, so this dialog stays open for further
                 // reports.
-                DocumentPrintForm rvf = new DocumentPrintForm(_frm1);
-                rvf.DocumentText = sHTMLTable;
-                rvf.Show();
+                DocumentPrintForm printForm = new DocumentPrintForm(_mainForm);
+                printForm.DocumentText = sHTMLTable;
+                printForm.Show();
             }
             catch (Exception ex) { MainForm.ShowError("ReportSelection_Create", ex.Message); }
         }
