@@ -389,8 +389,6 @@ namespace BewAktiv
             TextBox datumTextBox = null;
             try
             {
-                Type clickedType = clickedObject.GetType();
-
                 if (clickedObject is Label)
                 {
                     Label lblClicked = (Label)clickedObject;
