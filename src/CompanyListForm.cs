@@ -342,12 +342,16 @@ namespace BewAktiv
                     int fNr = Convert.ToInt32(dgvCompanies.Rows[dgvCompanies.CurrentRow.Index].Cells[colId.Index].Value);
                     string msg = dgvCompanies.Rows[dgvCompanies.CurrentRow.Index].Cells[colName.Index].Value.ToString();
                     // The related tables tblBewerbung and tblVorstellung are passed along with the
-                    // company. The grid row is removed only when DeleteDataset returns true.
+                    // company. The grid row and its id in companyIds are removed only when
+                    // DeleteDataset returns true.
                     bool bOK = globalFunc.DeleteDataset("tblFirma", "ID_Firma", fNr,
                         new string[] { "tblBewerbung", "tblVorstellung" }, msg, true);
 
                     if (bOK)
+                    {
                         dgvCompanies.Rows.Remove(dgvCompanies.CurrentRow);
+                        companyIds = Array.FindAll(companyIds, id => id != fNr);
+                    }
 
                     UpdateRowCount();
                 }

@@ -111,6 +111,18 @@ namespace BewAktiv.Tests
             Assert.Equal(0, Number("SELECT COUNT(*) FROM tblVorstellung"));
             Assert.Equal(2, Number("SELECT COUNT(*) FROM tblBewerbung"));
 
+            // A form opened afterwards steps over the deleted company.
+            string next = null;
+            Ui.Expect<CompanyForm>(f =>
+            {
+                Ui.Click(Ui.Get<Button>(f, "btnNext"));
+                next = Ui.Get<TextBox>(f, "txtCompanyName").Text;
+                Ui.Click(Ui.Get<Button>(f, "btnCancel"));
+            });
+            Ui.Run(() => { Select(list, "Alpha AG"); Ui.Click(Ui.Get<Button>(list, "btnDetails")); });
+            Assert.Equal("Gamma KG", next);
+            Assert.Single(Ui.Messages);
+
             // Answered No, nothing is deleted.
             Ui.Run(() => { Select(list, "Alpha AG"); Ui.Click(Ui.Get<Button>(list, "btnDelete")); });
             Assert.Equal(2, Number("SELECT COUNT(*) FROM tblFirma"));
